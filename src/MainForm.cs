@@ -65,6 +65,8 @@ namespace GH13StreamParser {
         public bool IsSlow = false;
         private PlayerForm MediaPlayer;
         private bool FirstVFrame = true;
+        private bool FramesSelecting = false;
+        private bool PacketsSelecting = false;
 
         private double PCRInterval;
         private bool NewFile = false;
@@ -873,14 +875,14 @@ namespace GH13StreamParser {
             dataGridViewFrames.RowCount = 0;
             // Sorting by the first column after clearing means that later index-based row lookups
             // line up with frame numbers.
-            dataGridViewFrames.Sort(dataGridViewFrames.Columns.GetFirstColumn(DataGridViewElementStates.None), ListSortDirection.Ascending);
+            dataGridViewFrames.Sort(dataGridViewFrames.Columns[0], ListSortDirection.Ascending);
             labelFrame.Text = "Frame Data";
         }
 
 
         private void clearPackets() {
             dataGridViewPackets.RowCount = 0;
-            dataGridViewPackets.Sort(dataGridViewPackets.Columns.GetFirstColumn(DataGridViewElementStates.None), ListSortDirection.Ascending);
+            dataGridViewPackets.Sort(dataGridViewPackets.Columns[0], ListSortDirection.Ascending);
             labelPacket.Text = "Packet Data";
         }
 
@@ -896,6 +898,9 @@ namespace GH13StreamParser {
         /// re-read from the grid cell, so the dump always comes from disk.
         /// </summary>
         private void dataGridViewPackets_SelectionChanged(object sender, System.EventArgs e) {
+            // Setting CurrentCell below raises SelectionChanged again under Mono.
+            if(PacketsSelecting) return;
+            PacketsSelecting = true;
             long home = 0;
             string temp = "";
             labelPacket.Text = "Packet Data";
@@ -970,6 +975,7 @@ namespace GH13StreamParser {
                 }
                 fillInfoBox();
             }
+            PacketsSelecting = false;
         }
 
         /// <summary>
@@ -977,6 +983,9 @@ namespace GH13StreamParser {
         /// frame boundary under the same rule the frame scan used, or until FileEndPosition.
         /// </summary>
         private void dataGridViewFrames_SelectionChanged(object sender, System.EventArgs e) {
+            // Setting CurrentCell below raises SelectionChanged again under Mono.
+            if(FramesSelecting) return;
+            FramesSelecting = true;
             long home = 0;
             int packetHeader = 0;
             int bytes = 0;
@@ -1084,6 +1093,7 @@ namespace GH13StreamParser {
                 PacketsLoaded = true;
                 labelBusy.Visible = false;
             }
+            FramesSelecting = false;
         }
 
         private void hScrollBarChart_ValueChanged(object sender, System.EventArgs e) {
