@@ -1253,9 +1253,9 @@ namespace GH13StreamParser {
         }
 
         private void numericUpDownSmoothing_ValueChanged(object sender, System.EventArgs e) {
-            // The smoothing span in seconds is the slice count times the PCR interval. In time
-            // mode, the scan's own label text divides by TrickMode, but this handler does not.
-            double SmoothTime = ((double)numericUpDownSmoothing.Value * PCRInterval);
+            // The smoothing span in seconds is the slice count times the PCR interval, divided by
+            // TrickMode into real time, as the scan's own label text is.
+            double SmoothTime = ((double)numericUpDownSmoothing.Value * (PCRInterval / TrickMode));
             labelSmoothTime.Text = "(" + SmoothTime.ToString("N3") + " sec.)";
             createChart();
         }
