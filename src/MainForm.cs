@@ -202,7 +202,7 @@ namespace GH13StreamParser {
                 PacketInfo = "";
 
                 int packetTimerDelta = 0;
-                if(NewFile) TrickMode = 1;
+                if(NewFile) { TrickMode = 1; configCamera(); }
                 fillInfoBox();
                 try { MediaPlayer.Close(); } catch {; }
                 textBoxPacket.Text = "";
@@ -573,9 +573,9 @@ namespace GH13StreamParser {
                         if(NewFile) {
                             ClipTime = ((double)VFrameCount / CodecFPS);
                             if((PCRTime) > (ClipTime * 3)) {
-                                // TSClockRate is multiplied in place here. configCamera also
-                                // multiplies by TrickMode when it sets the rate for GH profiles,
-                                // so both paths feed the same field.
+                                // TSClockRate is multiplied in place here. A new file first
+                                // resets it to the profile's rate (configCamera with TrickMode 1),
+                                // and configCamera multiplies by TrickMode on a later rescan.
                                 TSClockRate *= 4; TrickMode = 4;
                             }
                             else if((PCRTime) > (ClipTime * 1.5)) {
