@@ -250,11 +250,9 @@ namespace GH13StreamParser {
                             MessageBox.Show(message, "Corrupted Image File");
                             MessageCorruptShown = true;
                             FileEndPosition = totalData;
-                            // frameNum is reused here only to count the packets before the corrupt
-                            // record, for the info text. The loop breaks right after, so it is not
-                            // used as a frame index again.
-                            frameNum = (int)(totalData / 192) - 1;
-                            FileInfo = FileInfo + "\r\n    Processed Data = " + totalData.ToString("N0") + " Bytes (" + frameNum.ToString("N0") + " Packets)";
+                            // The packets before the corrupt record are counted for the info text;
+                            // frameNum keeps the frames found, which the code after the loop uses.
+                            FileInfo = FileInfo + "\r\n    Processed Data = " + totalData.ToString("N0") + " Bytes (" + readCount.ToString("N0") + " Packets)";
                             fillInfoBox();
                             break;
                         }
