@@ -1846,6 +1846,7 @@ namespace GH13StreamParser {
                 panasonicTM700ToolStripMenuItem.Checked = getBool(inFile.ReadLine());
                 unknownCameraToolStripMenuItem.Checked = getBool(inFile.ReadLine());
                 slowComputerToolStripMenuItem.Checked = getBool(inFile.ReadLine());
+                IsSlow = slowComputerToolStripMenuItem.Checked;
                 interpret108050iAsHacked108025pToolStripMenuItem.Checked = getBool(inFile.ReadLine());
                 JMSPConfig.numericUpDownFrames.Value = Decimal.Parse(inFile.ReadLine());
                 JMSPConfig.checkBoxTrace.Checked = getBool(inFile.ReadLine());
