@@ -1118,8 +1118,8 @@ namespace GH13StreamParser {
         #region Buttons
         private void buttonSELChart_Click(object sender, System.EventArgs e) {
             try {
-                dataGridViewFrames.CurrentCell = dataGridViewFrames.Rows[dataGridViewFrames.CurrentCell.RowIndex].Cells["Frame"];
-                hScrollBarChart.Value = int.Parse(dataGridViewFrames.CurrentCell.Value.ToString());
+                // The cell is read in place: under Mono, moving CurrentCell raises SelectionChanged.
+                hScrollBarChart.Value = int.Parse(dataGridViewFrames.Rows[dataGridViewFrames.CurrentCell.RowIndex].Cells["Frame"].Value.ToString());
             }
             catch { hScrollBarChart.Value = 0; };
         }
@@ -1145,6 +1145,9 @@ namespace GH13StreamParser {
             try { if(StreamFile != null) StreamFile.Close(); }
             catch {; };
             saveConfig();
+            // Mono clears the grids' selection when they are disposed, raising SelectionChanged
+            // after the stream is closed.
+            FramesLoaded = false; PacketsLoaded = false;
         }
 
         private void checkBoxVideo_Click(object sender, System.EventArgs e) {
