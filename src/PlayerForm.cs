@@ -15,7 +15,6 @@ namespace GH13StreamParser {
         public void passOwner(MainForm owner) {
             MainWindow = owner;
             axMediaPlayer.URL = MainWindow.openFileDialogStream.FileName;
-            MainWindow.buttonDetach.Enabled = true;
             axMediaPlayer.Ctlcontrols.play();
         }
 
@@ -25,11 +24,13 @@ namespace GH13StreamParser {
         }
 
         /// <summary>
-        /// The timer runs only while playing. Its interval is read from the main window's Slow
-        /// Computer setting each time play starts, so a slow computer redraws the chart less often.
+        /// Once the file plays, the player can be detached. The timer runs only while playing; its
+        /// interval is read from the main window's Slow Computer setting each time play starts, so a
+        /// slow computer redraws the chart less often.
         /// </summary>
         private void axMediaPlayer_PlayStateChange(object sender, AxWMPLib._WMPOCXEvents_PlayStateChangeEvent e) {
             if(e.newState == 3) {
+                MainWindow.buttonDetach.Enabled = true;
                 if(MainWindow.IsSlow) timerPlay.Interval = 1000;
                 else timerPlay.Interval = 200;
                 timerPlay.Start();

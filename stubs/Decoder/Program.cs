@@ -3,7 +3,7 @@
 // ffmpeg: the first -n pictures of the elementary stream -i are decoded into raw YUV 4:2:0 at -o, and the
 // picture size, the count and ffmpeg's own messages are printed. Where the -r file exists, the PSNR
 // against it is printed (ffmpeg's psnr filter). Built under a trace name (ldecodSPT...), it also writes
-// a per-picture trace (number, type and size, from ffprobe) to -t.
+// a per-picture trace (number, size and type, from ffprobe) to -t.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -44,8 +44,8 @@ namespace JMSPDecoder {
             if(name.StartsWith("ldecodSPT", StringComparison.OrdinalIgnoreCase)) {
                 string[] pictures = Probe("-show_entries frame=pict_type,pkt_size -of csv=p=0 \"" + input + "\"");
                 using(StreamWriter writer = File.CreateText(trace)) {
-                    writer.WriteLine("Picture, Type, Size (bytes)");
-                    for(int i = 0; i < pictures.Length && i < int.Parse(frames); i++) writer.WriteLine(i + ", " + pictures[i]);
+                    writer.WriteLine("Picture, Size (bytes), Type");
+                    for(int i = 0; i < pictures.Length && i < int.Parse(frames); i++) writer.WriteLine(i + ", " + pictures[i].TrimEnd(','));
                 }
                 Console.WriteLine("Trace: " + trace);
             }

@@ -78,8 +78,12 @@ namespace AxWMPLib {
             set { Ctlcontrols.stop(); url = value ?? ""; Invalidate(); }
         }
 
+        /// <summary>As the real control does, reports a state change after the call that caused it returns.</summary>
         internal void OnPlayStateChange(int newState) {
-            if(PlayStateChange != null) PlayStateChange(this, new _WMPOCXEvents_PlayStateChangeEvent(newState));
+            if(!IsHandleCreated) return;
+            BeginInvoke((MethodInvoker)delegate {
+                if(!IsDisposed && PlayStateChange != null) PlayStateChange(this, new _WMPOCXEvents_PlayStateChangeEvent(newState));
+            });
         }
 
         protected override void OnPaint(PaintEventArgs e) {
