@@ -37,7 +37,7 @@ namespace JMSPDecoder {
 
             if(File.Exists(reference)) {
                 string raw = "-f rawvideo -pix_fmt yuv420p -s " + size[0] + "x" + size[1] + " -i \"";
-                Run("ffmpeg", "-hide_banner -nostdin " + raw + output + "\" " + raw + reference + "\" -lavfi psnr -f null -");
+                Run("ffmpeg", "-hide_banner -nostdin " + raw + output + "\" " + raw + reference + "\" -lavfi psnr=shortest=1 -f null -");
             }
             else Console.WriteLine("Reference file \"" + reference + "\" not found: PSNR skipped.");
 
