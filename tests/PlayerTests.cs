@@ -18,7 +18,7 @@ namespace GH13StreamParser.Tests {
                 // About 1.5 s at 25 fps: past the first 32-frame window, so the chart scrolled to it.
                 Assert.InRange(s.Form.PlayMarker, 32, 47);
                 Assert.InRange(s.Form.PlayMarker - s.Form.hScrollBarChart.Value, 0, 31);
-                Assert.Equal(1, s.Get<Chart>("chartStream").Series["Play Marker"].Points.Count);
+                Assert.Single(s.Get<Chart>("chartStream").Series["Play Marker"].Points);
 
                 s.Click("buttonDetach");
                 Assert.Equal(FormBorderStyle.SizableToolWindow, player.FormBorderStyle);
@@ -31,7 +31,7 @@ namespace GH13StreamParser.Tests {
                 Assert.Equal("Open Stream Player", s.Form.buttonStreamPlayer.Text);
                 Assert.False(s.Form.buttonDetach.Visible);
                 Assert.Equal(-1, s.Form.PlayMarker);
-                Assert.Equal(0, s.Get<Chart>("chartStream").Series["Play Marker"].Points.Count);
+                Assert.Empty(s.Get<Chart>("chartStream").Series["Play Marker"].Points);
             }
         }
 
