@@ -56,7 +56,6 @@ namespace GH13StreamParser {
 
         private void PlayerForm_FormClosing(object sender, FormClosingEventArgs e) {
             stopStream();
-            if(MainWindow == null) return;
             MainWindow.buttonStreamPlayer.Text = "Open Stream Player";
             MainWindow.buttonDetach.Visible = false;
             MainWindow.PlayMarker = -1;
