@@ -265,7 +265,6 @@ namespace System.Windows.Forms.DataVisualization.Charting {
             DrawAxis(g, area.AxisY, plot, true, false);
             DrawAxis(g, area.AxisY2, plot, true, true);
             DrawAxis(g, area.AxisX, plot, false, false);
-            DrawAxis(g, area.AxisX2, plot, false, true);
             foreach(Series series in Series) {
                 if(!Drawn(series, area)) continue;
                 // Markers may reach past the plot's edge; bars and lines are clipped to it.
@@ -297,8 +296,9 @@ namespace System.Windows.Forms.DataVisualization.Charting {
         }
 
         /// <summary>
-        /// Draws an axis line on its side of the plot, with a label (and a grid line, where the grid
-        /// is enabled) every LabelStyle.Interval, or every tenth (X) or fifth (Y) of the range.
+        /// Draws an axis line (X at the bottom, Y at the left or, far, at the right of the plot), with
+        /// a label (and a grid line, where the grid is enabled) every LabelStyle.Interval, or every
+        /// tenth (X) or fifth (Y) of the range.
         /// </summary>
         private void DrawAxis(Graphics g, Axis axis, Rectangle plot, bool vertical, bool far) {
             if(axis.Enabled == AxisEnabled.False || !axis.HasRange) return;
@@ -317,11 +317,11 @@ namespace System.Windows.Forms.DataVisualization.Charting {
                     else {
                         float x = axis.ToPixel(value, plot.Left, plot.Width);
                         if(axis.MajorGrid.Enabled) g.DrawLine(grid, x, plot.Top, x, plot.Bottom);
-                        if(axis.LabelStyle.Enabled) g.DrawString(label, Font, text, x - size.Width / 2, far ? plot.Top - 2 - size.Height : plot.Bottom + 2);
+                        if(axis.LabelStyle.Enabled) g.DrawString(label, Font, text, x - size.Width / 2, plot.Bottom + 2);
                     }
                 }
                 if(vertical) g.DrawLine(line, far ? plot.Right : plot.Left, plot.Top, far ? plot.Right : plot.Left, plot.Bottom);
-                else g.DrawLine(line, plot.Left, far ? plot.Top : plot.Bottom, plot.Right, far ? plot.Top : plot.Bottom);
+                else g.DrawLine(line, plot.Left, plot.Bottom, plot.Right, plot.Bottom);
             }
         }
 
