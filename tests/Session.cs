@@ -30,6 +30,8 @@ namespace GH13StreamParser.Tests {
             Environment.CurrentDirectory = Dir;
             if(config != null) File.WriteAllText("StreamParser.cfg", config);
             Form = new MainForm();
+            // Mono's file dialog starts in its last folder or on the Desktop, which may not exist.
+            Form.openFileDialogStream.InitialDirectory = Dir;
             Form.Show();
             answerer.Tick += Answer;
             answerer.Start();
