@@ -1130,14 +1130,18 @@ namespace GH13StreamParser {
                     if(dataGridViewFrames.SortedColumn.Index != 0 || dataGridViewFrames.SortOrder != SortOrder.Ascending)
                         dataGridViewFrames.Sort(dataGridViewFrames.Columns[0], ListSortDirection.Ascending);
                 }
+                // Under Mono only CurrentCell scrolls the grid; the guard keeps this from listing packets.
+                FramesSelecting = true;
+                dataGridViewFrames.CurrentCell = dataGridViewFrames.Rows[hScrollBarChart.Value].Cells["Frame"];
                 dataGridViewFrames.ClearSelection();
+                FramesSelecting = false;
                 // The chart's first visible frame number is used as a row index, which is why the
                 // grid is first sorted back to frame order.
                 dataGridViewFrames.FirstDisplayedCell = dataGridViewFrames.Rows[hScrollBarChart.Value].Cells["Frame"];
                 clearPackets();
                 textBoxPacket.Text = "";
             }
-            catch {; };
+            catch { FramesSelecting = false; };
         }
         #endregion
 
@@ -1274,12 +1278,16 @@ namespace GH13StreamParser {
                             if(dataGridViewFrames.SortedColumn.Index != 0 || dataGridViewFrames.SortOrder != SortOrder.Ascending)
                                 dataGridViewFrames.Sort(dataGridViewFrames.Columns[0], ListSortDirection.Ascending);
                         }
+                        // Under Mono only CurrentCell scrolls the grid; the guard keeps this from listing packets.
+                        FramesSelecting = true;
+                        dataGridViewFrames.CurrentCell = dataGridViewFrames.Rows[frameNum].Cells["Frame"];
                         dataGridViewFrames.ClearSelection();
+                        FramesSelecting = false;
                         dataGridViewFrames.FirstDisplayedCell = dataGridViewFrames.Rows[frameNum].Cells["Frame"];
                         clearPackets();
                         textBoxPacket.Text = "";
                     }
-                    catch {; };
+                    catch { FramesSelecting = false; };
                 }
             }        
         }

@@ -138,18 +138,23 @@ namespace GH13StreamParser.Tests {
                 s.Get<RadioButton>("radioButtonBits").Checked = true;
                 Assert.Equal(bytesMaximum * 8, area.AxisY.Maximum);
 
-                // Double-click on frame 24's bar (an I frame) scrolls the grid to it.
+                // Double-click on frame 24's bar (an I frame) scrolls the grid to it. The grid's own scroll
+                // offset is read: Mono's FirstDisplayedCell returns what was set, scrolled or not.
+                Action<int> inView = row => {
+                    int top = s.Frames.VerticalScrollingOffset / s.Frames.Rows[0].Height;
+                    Assert.InRange(row, top, top + s.Frames.DisplayedRowCount(false) - 1);
+                };
                 s.Form.trackBarChart.Value = 32;
                 s.Form.hScrollBarChart.Value = 20;
-                Session.Call(chart, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 110 + (chart.Width - 180) * 4 / 32, chart.Height - 30, 0));
-                Assert.Equal(24, s.Frames.FirstDisplayedCell.RowIndex);
+                Session.Call(chart, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 140 + (chart.Width - 210) * 4 / 32, chart.Height - 30, 0));
+                inView(24);
 
                 s.Select(s.Frames, 30);
                 s.Click("buttonSELChart");
                 Assert.Equal(30, s.Form.hScrollBarChart.Value);
                 s.Form.hScrollBarChart.Value = 12;
                 s.Click("buttonSELFrame");
-                Assert.Equal(12, s.Frames.FirstDisplayedCell.RowIndex);
+                inView(12);
             }
         }
 
