@@ -233,7 +233,7 @@ namespace System.Windows.Forms.DataVisualization.Charting {
         }
 
         private Rectangle PlotArea() {
-            return new Rectangle(110, 24, Math.Max(1, Width - 180), Math.Max(1, Height - 46));
+            return new Rectangle(140, 24, Math.Max(1, Width - 210), Math.Max(1, Height - 46));
         }
 
         private bool Drawn(Series series, ChartArea area) {
