@@ -245,7 +245,7 @@ namespace GH13StreamParser {
                         // MessageCorruptShown is reset only in OpenFile.
                         if(StreamBlock[4] != 0x47) {
                             if(MessageCorruptShown) break;
-                            totalData = readCount * 192;
+                            totalData = readCount * 192L;
                             string message = "File is corrupted at file offset " + totalData.ToString("N0") + " (" + totalData.ToString("X") + "h).\r\nProcessing will end at this location.";
                             MessageBox.Show(message, "Corrupted Image File");
                             MessageCorruptShown = true;
@@ -315,7 +315,7 @@ namespace GH13StreamParser {
                         // slice, and every packet of any PID adds 192 bytes to the current slice.
                         // Record 0 always opens slice 0.
                         if(ChartModeTiming) {
-                            totalData = readCount * 192;
+                            totalData = readCount * 192L;
                             if(Limit == 0) { FileEndPosition = totalData; break; }
                             if((readCount == 0) || ((frameRowNum == PIDPCR) && (readCount > 3))) {
                                 // A slice's length is known only when the next slice starts, so
@@ -353,7 +353,7 @@ namespace GH13StreamParser {
                             // payload_unit_start set begins a new frame. Continuation packets just
                             // add to frameCount further down.
                             if(StreamBlock[4] == 0x47 && (StreamBlock[5] & 0x40) == 0x40) {
-                                totalData = readCount * 192;
+                                totalData = readCount * 192L;
                                 if(Limit == 0) { FileEndPosition = totalData; break; }
 
                                 #region ChartData
@@ -1000,7 +1000,7 @@ namespace GH13StreamParser {
                 dataGridViewFrames.CurrentCell = dataGridViewFrames.Rows[dataGridViewFrames.CurrentCell.RowIndex].Cells["FrameOffset"];
                 home = long.Parse(dataGridViewFrames.CurrentCell.Value.ToString());
                 StreamFile.Seek(home, SeekOrigin.Begin);
-                packetHeader = int.Parse(dataGridViewFrames.CurrentCell.Value.ToString());
+                packetHeader = (int)long.Parse(dataGridViewFrames.CurrentCell.Value.ToString());
 
                 PacketsLoaded = false;
 

@@ -72,6 +72,22 @@ namespace GH13StreamParser.Tests {
                 Assert.Equal((int)Math.Ceiling((builder.Units[3].Length + 32) / 184.0), s.Packets.RowCount);
                 Assert.All(s.Column(s.Packets, "PacketType"), type => Assert.Equal("V", type));
                 Assert.Contains("Frame: Video P Frame", s.Info);
+
+                // A file past 2 GB: null packets before the second frame put its start beyond 2^31.
+                StreamBuilder two = StreamBuilder.Frames(2).Build();
+                int cut = two.Records.FindLastIndex(r => (r[5] & 0x5F) == 0x50 && r[6] == 0x11);
+                int padding = (int)((1L << 31) / 192) + 1;
+                using(FileStream big = File.Create(s.PathOf("big.MTS"))) {
+                    byte[] nulls = new byte[192 * 4096];
+                    for(int i = 0; i < nulls.Length; i += 192) { nulls[i + 4] = 0x47; nulls[i + 5] = 0x1F; nulls[i + 6] = 0xFF; nulls[i + 7] = 0x10; }
+                    foreach(byte[] record in two.Records.Take(cut)) big.Write(record, 0, 192);
+                    for(int n = 0; n < padding; n += 4096) big.Write(nulls, 0, 192 * Math.Min(4096, padding - n));
+                    foreach(byte[] record in two.Records.Skip(cut)) big.Write(record, 0, 192);
+                }
+                s.Open(s.PathOf("big.MTS"));
+                Assert.Equal((cut + padding) * 192L, Convert.ToInt64(s.Frames.Rows[1].Cells["FrameOffset"].Value));
+                s.Select(s.Frames, 1);
+                Assert.Equal((int)Math.Ceiling((two.Units[1].Length + 32) / 184.0), s.Packets.RowCount);
             }
         }
 
