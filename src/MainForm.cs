@@ -119,7 +119,7 @@ namespace GH13StreamParser {
                     openElementaryFileName = "";
                     decodeElementaryStreamToolStripMenuItem.Enabled = false;
                     StreamFile = File.OpenRead(openFileDialogStream.FileName);
-                    FileEndPosition = StreamFile.Length - 1;
+                    FileEndPosition = StreamFile.Length;
                     this.Text = "GH StreamParser 2.5 [" + openFileDialogStream.FileName + "]";
                     NameInfo = "File: " + openFileDialogStream.FileName;
                     fileTotal = (int)(StreamFile.Length / 192);
@@ -1020,7 +1020,7 @@ namespace GH13StreamParser {
                 packets = 0;
                 bytes = 0;
 
-                while(StreamFile.Read(StreamBlock, 0, 192) == 192 && StreamFile.Position < FileEndPosition) {
+                while(StreamFile.Read(StreamBlock, 0, 192) == 192 && StreamFile.Position <= FileEndPosition) {
                     packetHeader = (StreamBlock[5] & 0x1F) * 256 + StreamBlock[6];
                     // A later start packet of a shown PID ends the frame (frame mode). In time
                     // mode, the next PCR after three packets ends it. The packets > 0 test keeps
@@ -1700,7 +1700,7 @@ namespace GH13StreamParser {
             int packetHeader = 0;
             outputElementaryFile = File.Create(openElementaryFileName);
             StreamFile.Seek(0, SeekOrigin.Begin);
-            while((StreamFile.Read(StreamBlock, 0, 192) == 192) && (StreamFile.Position < FileEndPosition)) {
+            while((StreamFile.Read(StreamBlock, 0, 192) == 192) && (StreamFile.Position <= FileEndPosition)) {
                 packetHeader = (StreamBlock[5] & 0x1F) * 256 + StreamBlock[6];
                 if(StreamBlock[4] == 0x47 && packetHeader == PIDVideo) {
                     int Adjustment = 8;

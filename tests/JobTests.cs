@@ -73,6 +73,12 @@ namespace GH13StreamParser.Tests {
                 Assert.All(s.Column(s.Packets, "PacketType"), type => Assert.Equal("V", type));
                 Assert.Contains("Frame: Video P Frame", s.Info);
 
+                // The file ends with an audio frame (800 bytes of PES, 5 packets): its last record is listed too.
+                s.Click("checkBoxAudio");
+                s.Select(s.Frames, s.Frames.RowCount - 1);
+                Assert.Equal(5, s.Packets.RowCount);
+                Assert.Equal(builder.Records.Count * 192L - 192, Convert.ToInt64(s.Packets.Rows[4].Cells["PacketOffset"].Value));
+
                 // A file past 2 GB: null packets before the second frame put its start beyond 2^31.
                 StreamBuilder two = StreamBuilder.Frames(2).Build();
                 int cut = two.Records.FindLastIndex(r => (r[5] & 0x5F) == 0x50 && r[6] == 0x11);
