@@ -295,7 +295,7 @@ namespace GH13StreamParser {
                             // The PCR is a 33-bit base at 90 kHz spread over bytes 10-14, times
                             // 300, plus extension bits from bytes 14-15, giving ticks at 27 MHz.
                             // Dividing by 27,000,000 gives seconds.
-                            long pcrValue = (StreamBlock[10] * 33554432L + StreamBlock[11] * 131072L + StreamBlock[12] * 512L + StreamBlock[13] * 2L + ((StreamBlock[14] & 0x80) >> 7)) * 300L + (StreamBlock[14] & 1) + StreamBlock[15];
+                            long pcrValue = (StreamBlock[10] * 33554432L + StreamBlock[11] * 131072L + StreamBlock[12] * 512L + StreamBlock[13] * 2L + ((StreamBlock[14] & 0x80) >> 7)) * 300L + (StreamBlock[14] & 1) * 256 + StreamBlock[15];
                             // The first PCR seen becomes time zero, so PCRTime is the elapsed time
                             // from the first PCR. A first PCR whose value is exactly 0 leaves the
                             // start unset until a nonzero one arrives.
@@ -1058,7 +1058,7 @@ namespace GH13StreamParser {
                         else if(packetHeader == PIDNull) temp = "Null";
                         else if(packetHeader == PIDPCR) {
                             temp = "PCR";
-                            PacketTime[packets] = (StreamBlock[10] * 33554432L + StreamBlock[11] * 131072L + StreamBlock[12] * 512L + StreamBlock[13] * 2L + ((StreamBlock[14] & 0x80) >> 7)) * 300L + (StreamBlock[14] & 1) + StreamBlock[15];
+                            PacketTime[packets] = (StreamBlock[10] * 33554432L + StreamBlock[11] * 131072L + StreamBlock[12] * 512L + StreamBlock[13] * 2L + ((StreamBlock[14] & 0x80) >> 7)) * 300L + (StreamBlock[14] & 1) * 256 + StreamBlock[15];
                         }
                         else temp = "U";
                         isBlankSet = true;
