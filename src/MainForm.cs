@@ -1793,13 +1793,13 @@ namespace GH13StreamParser {
 
         private static void pErrorHandler(Object sendingProcess, DataReceivedEventArgs outLine) {
             if(!String.IsNullOrEmpty(outLine.Data)) {
-                pOutput.Append(Environment.NewLine + outLine.Data);
+                lock(pOutput) pOutput.Append(Environment.NewLine + outLine.Data);
             }
         }
 
         private static void pOutputHandler(Object sendingProcess, DataReceivedEventArgs outLine) {
             if(!String.IsNullOrEmpty(outLine.Data)) {
-                pOutput.Append(Environment.NewLine + outLine.Data);
+                lock(pOutput) pOutput.Append(Environment.NewLine + outLine.Data);
             }
         }
 
