@@ -1844,12 +1844,12 @@ namespace GH13StreamParser {
         }
 
         /// <summary>
-        /// A missing or short file throws and is swallowed. In that case configCamera is not run
-        /// and the designer defaults stay in place.
+        /// A missing or short file throws and is swallowed, and the file is closed. In that case
+        /// configCamera is not run and the designer defaults stay in place.
         /// </summary>
         private void restoreConfig() {
+            StreamReader inFile = null;
             try {
-                StreamReader inFile;
                 inFile = System.IO.File.OpenText("StreamParser.cfg");
                 autodetectCameraToolStripMenuItem.Checked = getBool(inFile.ReadLine());
                 panasonicGH1ToolStripMenuItem.Checked = getBool(inFile.ReadLine());
@@ -1877,7 +1877,7 @@ namespace GH13StreamParser {
                 inFile.Close();
                 configCamera();
             }
-            catch { }
+            catch { if(inFile != null) inFile.Close(); }
         }
 
         /// <summary>
