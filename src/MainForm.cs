@@ -1460,12 +1460,13 @@ namespace GH13StreamParser {
                 checkMessage += "\r\n\r\nDo you want to create a cleaned copy of the file (filename will have '-cleaned' appended to it)?";
                 if(MessageBox.Show(checkMessage, "File Check", MessageBoxButtons.YesNo) == DialogResult.Yes) {
                     labelBusy.Visible = true;
+                    FileStream outputFile = null;
                     try {
-                        // The copy is named by inserting "-cleaned" before the last dot. For
-                        // example, C.MTS becomes C-cleaned.MTS. Any error while writing is
-                        // swallowed.
-                        string FileOutput = openFileDialogStream.FileName.Insert(openFileDialogStream.FileName.LastIndexOf("."), "-cleaned");
-                        FileStream outputFile = File.Create(FileOutput);
+                        // The copy is named by inserting "-cleaned" before the extension. For
+                        // example, C.MTS becomes C-cleaned.MTS. An error while writing closes the
+                        // copy and is shown.
+                        string FileOutput = Path.ChangeExtension(openFileDialogStream.FileName, null) + "-cleaned" + Path.GetExtension(openFileDialogStream.FileName);
+                        outputFile = File.Create(FileOutput);
                         StreamFile.Seek(0, SeekOrigin.Begin);
                         // Only whole records ending before skipData are written. If no start
                         // packet came before the failure, skipData stays 0 and the copy is empty.
@@ -1474,7 +1475,7 @@ namespace GH13StreamParser {
                         }
                         outputFile.Close();
                     }
-                    catch {; };
+                    catch(Exception ex) { if(outputFile != null) outputFile.Close(); MessageBox.Show(ex.Message, "Error"); };
                     labelBusy.Visible = false;
                 }
             }
@@ -1692,10 +1693,9 @@ namespace GH13StreamParser {
 
         private void CreateElementaryStream() {
             labelBusy.Visible = true;      
-            // The output keeps the path up to and including the last dot and adds "264". For
-            // example, C.MTS becomes C.264. doDecode later removes these four characters to build
-            // the other names.
-            openElementaryFileName = openFileDialogStream.FileName.Substring(0,(openFileDialogStream.FileName.LastIndexOf("." ) +1)) + "264";
+            // The output replaces the extension with "264". For example, C.MTS becomes C.264.
+            // doDecode later removes these four characters to build the other names.
+            openElementaryFileName = Path.ChangeExtension(openFileDialogStream.FileName, "264");
             FileStream outputElementaryFile;
             int packetHeader = 0;
             outputElementaryFile = File.Create(openElementaryFileName);
