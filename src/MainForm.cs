@@ -1696,26 +1696,31 @@ namespace GH13StreamParser {
             // The output replaces the extension with "264". For example, C.MTS becomes C.264.
             // doDecode later removes these four characters to build the other names.
             openElementaryFileName = Path.ChangeExtension(openFileDialogStream.FileName, "264");
-            FileStream outputElementaryFile;
+            FileStream outputElementaryFile = null;
             int packetHeader = 0;
-            outputElementaryFile = File.Create(openElementaryFileName);
-            StreamFile.Seek(0, SeekOrigin.Begin);
-            while((StreamFile.Read(StreamBlock, 0, 192) == 192) && (StreamFile.Position <= FileEndPosition)) {
-                packetHeader = (StreamBlock[5] & 0x1F) * 256 + StreamBlock[6];
-                if(StreamBlock[4] == 0x47 && packetHeader == PIDVideo) {
-                    int Adjustment = 8;
-                    int adaptationFlags = (StreamBlock[7] & 0x30) >> 4;
-                    // Payload starts after the 4-byte timestamp and the 4-byte TS header (8
-                    // bytes). For start packets with payload it starts at 40. An adaptation field
-                    // shifts it further by its length byte plus one.
-                    if((StreamBlock[5] & 0x40) == 0x40 && ((adaptationFlags & 0x01) == 0x01)) Adjustment = 40;
-                    if(adaptationFlags == 0x03) Adjustment += (StreamBlock[8] + 1);
-                    outputElementaryFile.Write(StreamBlock, Adjustment, 192-Adjustment);
+            try {
+                outputElementaryFile = File.Create(openElementaryFileName);
+                StreamFile.Seek(0, SeekOrigin.Begin);
+                while((StreamFile.Read(StreamBlock, 0, 192) == 192) && (StreamFile.Position <= FileEndPosition)) {
+                    packetHeader = (StreamBlock[5] & 0x1F) * 256 + StreamBlock[6];
+                    if(StreamBlock[4] == 0x47 && packetHeader == PIDVideo) {
+                        int Adjustment = 8;
+                        int adaptationFlags = (StreamBlock[7] & 0x30) >> 4;
+                        // Payload starts after the 4-byte timestamp and the 4-byte TS header (8
+                        // bytes). For start packets with payload it starts at 40. An adaptation field
+                        // shifts it further by its length byte plus one.
+                        if((StreamBlock[5] & 0x40) == 0x40 && ((adaptationFlags & 0x01) == 0x01)) Adjustment = 40;
+                        if(adaptationFlags == 0x03) Adjustment += (StreamBlock[8] + 1);
+                        outputElementaryFile.Write(StreamBlock, Adjustment, 192-Adjustment);
+                    }
                 }
+                decodeElementaryStreamToolStripMenuItem.Enabled = true;
             }
-            outputElementaryFile.Close();
-            decodeElementaryStreamToolStripMenuItem.Enabled = true;
-            labelBusy.Visible = false;
+            catch(Exception ex) { MessageBox.Show(ex.Message, "Error"); }
+            finally {
+                if(outputElementaryFile != null) outputElementaryFile.Close();
+                labelBusy.Visible = false;
+            }
         }
 
         private void doDecode(){
@@ -1756,7 +1761,7 @@ namespace GH13StreamParser {
                 else ExtWindow.buttonOpenTrace.Visible = false;
                 ExtWindow.ShowDialog();
             }
-            catch { }
+            catch(Exception ex) { labelBusy.Visible = false; MessageBox.Show(ex.Message, "Error"); }
             
         }
 
