@@ -167,7 +167,7 @@ namespace GH13StreamParser {
             if(StreamFile != null) {
                 long totalData = 0;
                 int frameNum = 0;
-                int frameRowNum = 0;
+                int packetPID = 0;
                 GOPSize = 0;
                 MaxGOPSize = 0;
                 PCRCount = 0;
@@ -213,7 +213,7 @@ namespace GH13StreamParser {
                 FrameSizes = new int[ArraySize];
                 FrameTypes = new byte[ArraySize];
                 PacketTime = new long[ArraySize];
-                frameRowNum = 0;
+                packetPID = 0;
                 frameNum = 0;
                 VFrameCount = 0;
                 int IFrameCount = 0;
@@ -266,14 +266,14 @@ namespace GH13StreamParser {
 
                         // The PID is the low 5 bits of byte 5 followed by byte 6, giving 13 bits.
                         // For example, bytes 0x50 0x11 give (0x10 * 256) + 0x11 = 0x1011.
-                        frameRowNum = ((StreamBlock[5] & 0x1F) * 256 + StreamBlock[6]);
+                        packetPID = ((StreamBlock[5] & 0x1F) * 256 + StreamBlock[6]);
 
                         #region Search For BFrame
                         // This runs only on the first pass over a new file, and stops once a B
                         // frame has been found. It looks only at video packets with
                         // payload_unit_start set (bit 0x40 of byte 5).
-                        if((NewFile) && (!HasBFrames) && (frameRowNum == PIDVideo)) {
-                            if((StreamBlock[4] == 0x47) && ((StreamBlock[5] & 0x40) == 0x40) && (frameRowNum == PIDVideo)) {
+                        if((NewFile) && (!HasBFrames) && (packetPID == PIDVideo)) {
+                            if((StreamBlock[4] == 0x47) && ((StreamBlock[5] & 0x40) == 0x40) && (packetPID == PIDVideo)) {
                                 // Bits 4-5 of byte 7 are the adaptation_field_control. Value 1
                                 // means payload only. Value 3 means an adaptation field comes
                                 // first, and byte 8 holds its length, so the byte tested moves
@@ -291,7 +291,7 @@ namespace GH13StreamParser {
                         #endregion
 
                         #region  Search for PCR
-                        if(frameRowNum == PIDPCR) {
+                        if(packetPID == PIDPCR) {
                             // The PCR is a 33-bit base at 90 kHz spread over bytes 10-14, times
                             // 300, plus extension bits from bytes 14-15, giving ticks at 27 MHz.
                             // Dividing by 27,000,000 gives seconds.
@@ -317,7 +317,7 @@ namespace GH13StreamParser {
                         if(ChartModeTiming) {
                             totalData = readCount * 192L;
                             if(Limit == 0) { FileEndPosition = totalData; break; }
-                            if((readCount == 0) || ((frameRowNum == PIDPCR) && (readCount > 3))) {
+                            if((readCount == 0) || ((packetPID == PIDPCR) && (readCount > 3))) {
                                 // A slice's length is known only when the next slice starts, so
                                 // the previous row's length is written at that point. The last
                                 // slice is written after the loop ends.
@@ -348,7 +348,7 @@ namespace GH13StreamParser {
                         #endregion
 
                         #region ProcessFrames
-                        else if(((checkBoxVideo.Checked) && (frameRowNum == PIDVideo)) || ((checkBoxAudio.Checked) && (frameRowNum == PIDAudio))) {
+                        else if(((checkBoxVideo.Checked) && (packetPID == PIDVideo)) || ((checkBoxAudio.Checked) && (packetPID == PIDAudio))) {
                             // In frames mode, only a packet of the selected PID with
                             // payload_unit_start set begins a new frame. Continuation packets just
                             // add to frameCount further down.
@@ -416,7 +416,7 @@ namespace GH13StreamParser {
 
 
                                 frameCount = 0;
-                                if(((adaptationFlags & 0x01) == 0x01) && (checkBoxVideo.Checked) && (frameRowNum == PIDVideo)) {
+                                if(((adaptationFlags & 0x01) == 0x01) && (checkBoxVideo.Checked) && (packetPID == PIDVideo)) {
                                     // Autodetect runs once per file, on the first video start
                                     // packet. A 0x10 byte selects the GH1 profile and 0xE0 selects
                                     // the SD/TM profile; anything else selects Unknown.
@@ -483,12 +483,12 @@ namespace GH13StreamParser {
                                         CurrentPID = PIDVideo;
                                     }
                                 }
-                                else if((checkBoxAudio.Checked) && (frameRowNum == PIDAudio)) {
+                                else if((checkBoxAudio.Checked) && (packetPID == PIDAudio)) {
                                     dataGridViewFrames.CurrentCell.Value = "A";
                                     FrameTypes[frameNum] = 4;
                                     CurrentPID = PIDAudio;
                                 }
-                                else if((checkBoxAudio.Checked) && (frameRowNum == PIDPGS)) {
+                                else if((checkBoxAudio.Checked) && (packetPID == PIDPGS)) {
                                     dataGridViewFrames.CurrentCell.Value = "G";
                                     FrameTypes[frameNum] = 4;
                                     CurrentPID = PIDAudio;
@@ -498,7 +498,7 @@ namespace GH13StreamParser {
                                     FrameTypes[frameNum] = 0;
                                 }
                                 dataGridViewFrames.CurrentCell = dataGridViewFrames.Rows[frameNum].Cells["FrameGOP"];
-                                if((checkBoxVideo.Checked) && (frameRowNum == PIDVideo)) {
+                                if((checkBoxVideo.Checked) && (packetPID == PIDVideo)) {
                                     dataGridViewFrames.CurrentCell.Value = IFrameCount + (BFrameCount / 100.0f);
                                     VFrameCount++;
                                 }
@@ -507,7 +507,7 @@ namespace GH13StreamParser {
                             }
                             // Only packets of the PID that opened the current frame count toward
                             // its length. Other PIDs in between are skipped.
-                            if(frameRowNum == CurrentPID) frameCount += 192;
+                            if(packetPID == CurrentPID) frameCount += 192;
                             
                         }
                         #endregion
@@ -515,13 +515,13 @@ namespace GH13StreamParser {
                         // These bitrate totals count 188 bytes per packet, the transport packet
                         // without the 4-byte timestamp. The 4 timestamp bytes are added to
                         // otherData at the end of each record instead.
-                        if(frameRowNum == PIDVideo) videoData += 188;
-                        else if(frameRowNum == PIDAudio) audioData += 188;
-                        else if(frameRowNum == PIDPCR) {
+                        if(packetPID == PIDVideo) videoData += 188;
+                        else if(packetPID == PIDAudio) audioData += 188;
+                        else if(packetPID == PIDPCR) {
                             PCRCount++;
                             otherData = otherData + 188;
                         }
-                        else if((NewFile) && (frameRowNum == PIDPMT) && (CodecFPS == -1)) {
+                        else if((NewFile) && (packetPID == PIDPMT) && (CodecFPS == -1)) {
                             otherData = otherData + 188;
                             if((FirstFlag) && (StreamBlock[45] == 0x1B) && (StreamBlock[47] == 0x3F)) {
                                 FirstFlag = false;
@@ -985,7 +985,7 @@ namespace GH13StreamParser {
             if(FramesSelecting) return;
             FramesSelecting = true;
             long home = 0;
-            int packetHeader = 0;
+            int packetPID = 0;
             int bytes = 0;
             int packets = 0;
             string temp = "";
@@ -1000,7 +1000,7 @@ namespace GH13StreamParser {
                 dataGridViewFrames.CurrentCell = dataGridViewFrames.Rows[dataGridViewFrames.CurrentCell.RowIndex].Cells["FrameOffset"];
                 home = long.Parse(dataGridViewFrames.CurrentCell.Value.ToString());
                 StreamFile.Seek(home, SeekOrigin.Begin);
-                packetHeader = (int)long.Parse(dataGridViewFrames.CurrentCell.Value.ToString());
+                packetPID = (int)long.Parse(dataGridViewFrames.CurrentCell.Value.ToString());
 
                 PacketsLoaded = false;
 
@@ -1021,16 +1021,16 @@ namespace GH13StreamParser {
                 bytes = 0;
 
                 while(StreamFile.Read(StreamBlock, 0, 192) == 192 && StreamFile.Position <= FileEndPosition) {
-                    packetHeader = (StreamBlock[5] & 0x1F) * 256 + StreamBlock[6];
+                    packetPID = (StreamBlock[5] & 0x1F) * 256 + StreamBlock[6];
                     // A later start packet of a shown PID ends the frame (frame mode). In time
                     // mode, the next PCR after three packets ends it. The packets > 0 test keeps
                     // the frame's own first packet from ending the scan.
-                    if((packets > 0) && (((ChartModeTiming) && (packetHeader == PIDPCR) && (packets > 3))
-                            || ((!ChartModeTiming) && ((checkBoxVideo.Checked && (packetHeader == PIDVideo)) || (checkBoxAudio.Checked && (packetHeader == PIDAudio))) && (StreamBlock[4] == 0x47) && ((StreamBlock[5] & 64) == 64))))
+                    if((packets > 0) && (((ChartModeTiming) && (packetPID == PIDPCR) && (packets > 3))
+                            || ((!ChartModeTiming) && ((checkBoxVideo.Checked && (packetPID == PIDVideo)) || (checkBoxAudio.Checked && (packetPID == PIDAudio))) && (StreamBlock[4] == 0x47) && ((StreamBlock[5] & 64) == 64))))
                         break;
                     // In time mode every PID is listed. In frame mode only the selected
                     // video/audio PIDs are listed, though the other PIDs are still read past.
-                    if((ChartModeTiming) || (!ChartModeTiming && ((checkBoxVideo.Checked && (packetHeader == PIDVideo)) || (checkBoxAudio.Checked && (packetHeader == PIDAudio))))) {
+                    if((ChartModeTiming) || (!ChartModeTiming && ((checkBoxVideo.Checked && (packetPID == PIDVideo)) || (checkBoxAudio.Checked && (packetPID == PIDAudio))))) {
                         if(dataGridViewPackets.RowCount <= packets) dataGridViewPackets.Rows.Add();
                         dataGridViewPackets.CurrentCell = dataGridViewPackets.Rows[packets].Cells["Packet"];
                         dataGridViewPackets.CurrentCell.Value = packets;
@@ -1050,13 +1050,13 @@ namespace GH13StreamParser {
                         dataGridViewPackets.CurrentCell.Value = (int)((StreamBlock[7] & 0x30) >> 4);
                         dataGridViewPackets.CurrentCell = dataGridViewPackets.Rows[packets].Cells["PacketCount"];
                         dataGridViewPackets.CurrentCell.Value = (int)(StreamBlock[7] & 0x0F);
-                        if(packetHeader == PIDVideo) temp = "V";
-                        else if(packetHeader == PIDAudio) temp = "A";
-                        else if(packetHeader == PIDPAT) temp = "PAT";
-                        else if(packetHeader == PIDSIT) temp = "SIT";
-                        else if(packetHeader == PIDPMT) temp = "PMT";
-                        else if(packetHeader == PIDNull) temp = "Null";
-                        else if(packetHeader == PIDPCR) {
+                        if(packetPID == PIDVideo) temp = "V";
+                        else if(packetPID == PIDAudio) temp = "A";
+                        else if(packetPID == PIDPAT) temp = "PAT";
+                        else if(packetPID == PIDSIT) temp = "SIT";
+                        else if(packetPID == PIDPMT) temp = "PMT";
+                        else if(packetPID == PIDNull) temp = "Null";
+                        else if(packetPID == PIDPCR) {
                             temp = "PCR";
                             PacketTime[packets] = (StreamBlock[10] * 33554432L + StreamBlock[11] * 131072L + StreamBlock[12] * 512L + StreamBlock[13] * 2L + ((StreamBlock[14] & 0x80) >> 7)) * 300L + (StreamBlock[14] & 1) * 256 + StreamBlock[15];
                         }
@@ -1314,7 +1314,7 @@ namespace GH13StreamParser {
         private void checkFile() {
             string checkMessage = "";
             long totalData = 0;
-            int packetHeader = 0;
+            int packetPID = 0;
             long checkFileSync = -1;
             long checkPIDOffset = -1;
             int checkPID = -1;
@@ -1348,12 +1348,12 @@ namespace GH13StreamParser {
                 }
                 #endregion
 
-                packetHeader = (StreamBlock[5] & 0x1F) * 256 + StreamBlock[6];
+                packetPID = (StreamBlock[5] & 0x1F) * 256 + StreamBlock[6];
 
                 #region Check PID Stream Syntax
-               if((packetHeader != PIDPAT) && (packetHeader != PIDSIT) && (packetHeader != PIDPMT) && (packetHeader != PIDPCR) && (packetHeader != PIDVideo) && (packetHeader != PIDAudio) && (packetHeader != PIDPGS) && (packetHeader != PIDNull)) {
+               if((packetPID != PIDPAT) && (packetPID != PIDSIT) && (packetPID != PIDPMT) && (packetPID != PIDPCR) && (packetPID != PIDVideo) && (packetPID != PIDAudio) && (packetPID != PIDPGS) && (packetPID != PIDNull)) {
                     if(checkPIDOffset == -1) checkPIDOffset = totalData;
-                    if(checkPID == -1) { checkPID = packetHeader; }
+                    if(checkPID == -1) { checkPID = packetPID; }
                     if(checkOK == -1) checkOK = totalData;
                 }
                 #endregion
@@ -1373,7 +1373,7 @@ namespace GH13StreamParser {
                 // Each listed PID has its own expected 4-bit continuity counter, starting at 0 and
                 // wrapping from 15 to 0. A file whose first packet on a PID is not 0 is reported
                 // at that packet.
-                if(packetHeader == PIDVideo) {
+                if(packetPID == PIDVideo) {
                     if((StreamBlock[7] & 0x0F) != nextVideoCount) {
                         if(checkVideoCount == -1) checkVideoCount = totalData;
                         if(checkOK == -1) checkOK = totalData;
@@ -1381,35 +1381,35 @@ namespace GH13StreamParser {
                     nextVideoCount = (nextVideoCount + 1) & 0x0F;
                 }
 
-                else if(packetHeader == PIDAudio) {
+                else if(packetPID == PIDAudio) {
                     if((StreamBlock[7] & 0x0F) != nextAudioCount) {
                         if(checkAudioCount == -1) checkAudioCount = totalData;
                         if(checkOK == -1) checkOK = totalData;
                     }
                     nextAudioCount = (nextAudioCount + 1) & 0x0F;
                 }
-                else if(packetHeader == PIDPGS) {
+                else if(packetPID == PIDPGS) {
                     if((StreamBlock[7] & 0x0F) != nextOtherCount) {
                         if(checkOtherCount == -1) checkOtherCount = totalData;
                         if(checkOK == -1) checkOK = totalData;
                     }
                     nextOtherCount = (nextOtherCount + 1) & 0x0F;
                 }
-                else if(packetHeader == PIDPAT) {
+                else if(packetPID == PIDPAT) {
                     if((StreamBlock[7] & 0x0F) != nextPATCount) {
                         if(checkPATCount == -1) checkPATCount = totalData;
                         if(checkOK == -1) checkOK = totalData;
                     }
                     nextPATCount = (nextPATCount + 1) & 0x0F;
                 }
-                else if(packetHeader == PIDSIT) {
+                else if(packetPID == PIDSIT) {
                     if((StreamBlock[7] & 0x0F) != nextSITCount) {
                         if(checkSITCount == -1) checkSITCount = totalData;
                         if(checkOK == -1) checkOK = totalData;
                     }
                     nextSITCount = (nextSITCount + 1) & 0x0F;
                 }
-                else if(packetHeader == PIDPMT) {
+                else if(packetPID == PIDPMT) {
                     if((StreamBlock[7] & 0x0F) != nextPMTCount) {
                         if(checkPMTCount == -1) checkPMTCount = totalData;
                         if(checkOK == -1) checkOK = totalData;
@@ -1697,13 +1697,13 @@ namespace GH13StreamParser {
             // doDecode later removes these four characters to build the other names.
             openElementaryFileName = Path.ChangeExtension(openFileDialogStream.FileName, "264");
             FileStream outputElementaryFile = null;
-            int packetHeader = 0;
+            int packetPID = 0;
             try {
                 outputElementaryFile = File.Create(openElementaryFileName);
                 StreamFile.Seek(0, SeekOrigin.Begin);
                 while((StreamFile.Read(StreamBlock, 0, 192) == 192) && (StreamFile.Position <= FileEndPosition)) {
-                    packetHeader = (StreamBlock[5] & 0x1F) * 256 + StreamBlock[6];
-                    if(StreamBlock[4] == 0x47 && packetHeader == PIDVideo) {
+                    packetPID = (StreamBlock[5] & 0x1F) * 256 + StreamBlock[6];
+                    if(StreamBlock[4] == 0x47 && packetPID == PIDVideo) {
                         int Adjustment = 8;
                         int adaptationFlags = (StreamBlock[7] & 0x30) >> 4;
                         // Payload starts after the 4-byte timestamp and the 4-byte TS header (8
