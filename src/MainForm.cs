@@ -1783,8 +1783,8 @@ namespace GH13StreamParser {
                 process.StartInfo.RedirectStandardOutput = true;
                 process.StartInfo.RedirectStandardError = true;
                 process.StartInfo.CreateNoWindow = true;
-                process.OutputDataReceived += new System.Diagnostics.DataReceivedEventHandler(pErrorHandler);
-                process.ErrorDataReceived += new System.Diagnostics.DataReceivedEventHandler(pOutputHandler);
+                process.OutputDataReceived += new System.Diagnostics.DataReceivedEventHandler(pOutputHandler);
+                process.ErrorDataReceived += new System.Diagnostics.DataReceivedEventHandler(pErrorHandler);
                 process.Start();
                 // Both streams are read asynchronously, so neither pipe fills and blocks the child
                 // before WaitForExit returns.
