@@ -930,13 +930,8 @@ namespace GH13StreamParser {
 
 
                 dataGridViewPackets.CurrentCell = dataGridViewPackets.Rows[dataGridViewPackets.CurrentCell.RowIndex].Cells["PacketType"];
-                double getPacketSecs;
                 // The 4-byte header timestamp is read as a big-endian count of 27 MHz ticks.
                 double getPacketTicks = (StreamBlock[0] * 16777216.0 + StreamBlock[1] * 65536.0 + StreamBlock[2] * 256.0 + StreamBlock[3]);
-                getPacketSecs = (getPacketTicks / 27000000);
-                long getPacketHrs = (long)(getPacketSecs / 3600);
-                long getPacketMin = (long)(getPacketSecs / 60) - getPacketHrs;
-                getPacketSecs -= (getPacketHrs + getPacketMin);
                 int packetFreq = 27 * TrickMode;
                 PacketInfo = "Packet: TS Timer = " + getPacketTicks.ToString("N0") + " Ticks @ " + packetFreq + "MHz";
                 if(TrickMode > 1)
@@ -946,9 +941,8 @@ namespace GH13StreamParser {
                     // The stored PCR is in 27 MHz units. Dividing by 300 gives the 90 kHz base,
                     // and dividing that by 90,000 gives seconds. PacketTime is indexed by the
                     // packet row, and is filled when the frame selection lists its packets.
-                    long PCRtime2 = PacketTime[dataGridViewPackets.CurrentCell.RowIndex] / 300;
-                    long pcrRemain = PacketTime[dataGridViewPackets.CurrentCell.RowIndex] % 300;
-                    double getTimeSecs = (PCRtime2 / 90000.0f);
+                    long pcrBase = PacketTime[dataGridViewPackets.CurrentCell.RowIndex] / 300;
+                    double getTimeSecs = (pcrBase / 90000.0f);
                     long getTimeHrs = (long)(getTimeSecs / 3600);
                     long getTimeMin = (long)(getTimeSecs / 60) - getTimeHrs * 60;
                     getTimeSecs -= (getTimeHrs * 3600 + getTimeMin * 60);
@@ -958,10 +952,9 @@ namespace GH13StreamParser {
                     if(TrickMode > 1) {
                         // Under trick mode, the actual time is shown by dividing the raw PCR by
                         // TrickMode before the conversion.
-                        long PCRtime = (PacketTime[dataGridViewPackets.CurrentCell.RowIndex] / TrickMode) / 300;
-                        long pcrRemain2 = (PacketTime[dataGridViewPackets.CurrentCell.RowIndex] / TrickMode) % 300;
+                        long actualPcrBase = (PacketTime[dataGridViewPackets.CurrentCell.RowIndex] / TrickMode) / 300;
 
-                        getTimeSecs = (PCRtime / 90000.0f);
+                        getTimeSecs = (actualPcrBase / 90000.0f);
                         getTimeHrs = (long)(getTimeSecs / 3600);
                         getTimeMin = (long)(getTimeSecs / 60) - getTimeHrs * 60;
                         getTimeSecs -= (getTimeHrs * 3600 + getTimeMin * 60);
@@ -986,7 +979,6 @@ namespace GH13StreamParser {
             FramesSelecting = true;
             long home = 0;
             int packetPID = 0;
-            int bytes = 0;
             int packets = 0;
             string temp = "";
             bool isBlankSet = false;
@@ -1000,7 +992,6 @@ namespace GH13StreamParser {
                 dataGridViewFrames.CurrentCell = dataGridViewFrames.Rows[dataGridViewFrames.CurrentCell.RowIndex].Cells["FrameOffset"];
                 home = long.Parse(dataGridViewFrames.CurrentCell.Value.ToString());
                 StreamFile.Seek(home, SeekOrigin.Begin);
-                packetPID = (int)long.Parse(dataGridViewFrames.CurrentCell.Value.ToString());
 
                 PacketsLoaded = false;
 
@@ -1018,7 +1009,6 @@ namespace GH13StreamParser {
                 clearPackets();
                 dataGridViewPackets.SuspendLayout();
                 packets = 0;
-                bytes = 0;
 
                 while(StreamFile.Read(StreamBlock, 0, 192) == 192 && StreamFile.Position <= FileEndPosition) {
                     packetPID = (StreamBlock[5] & 0x1F) * 256 + StreamBlock[6];
@@ -1078,7 +1068,6 @@ namespace GH13StreamParser {
                         dataGridViewPackets.CurrentCell.Value = (StreamFile.Position - 192) / 192;
                         packets++;
                     }
-                    bytes = bytes + 192;
 
                 }
                 dataGridViewPackets.RowCount = packets;
