@@ -1718,27 +1718,25 @@ namespace GH13StreamParser {
                 return;
             }
             try {
-                string fixedFilename;               
                 labelBusy.Visible = true;
                 ExternalForm ExtWindow = new ExternalForm();
 
-                fixedFilename = openElementaryFileName;
-                string outFileName = fixedFilename.Substring(0, fixedFilename.Length - 4);
+                string outFileName = openElementaryFileName.Substring(0, openElementaryFileName.Length - 4);
 
                 // All decoder files share the stream's base name: .yuv output, _ref.yuv reference,
                 // .txt trace, and the -n frame count from the decoder settings.
-                string cmdline = "-i \"" + fixedFilename + "\" -o \"" + outFileName + ".yuv\" -r \"" + outFileName + "_ref.yuv\" -t \"" + outFileName + ".txt\" -n " + JMSPConfig.numericUpDownFrames.Value;
+                string cmdline = "-i \"" + openElementaryFileName + "\" -o \"" + outFileName + ".yuv\" -r \"" + outFileName + "_ref.yuv\" -t \"" + outFileName + ".txt\" -n " + JMSPConfig.numericUpDownFrames.Value;
                 ExtWindow.textBoxExternal.Text = "Decode Log: \"" + outFileName + ".264\"\r\n";
                 String processorArch = Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE");
                 // The 64-bit decoder builds are used only on AMD64 hosts, unless 32-bit is forced.
                 // The trace variants are picked when tracing is on. The executables are looked up
                 // by bare name.
                 if((processorArch == "AMD64") && (!JMSPConfig.checkBoxForce32.Checked)) {
-                    if(JMSPConfig.checkBoxTrace.Checked) ExtWindow.textBoxExternal.Text = ExtWindow.textBoxExternal.Text + Run("ldecodSPT64.exe", cmdline.ToString());
-                    else ExtWindow.textBoxExternal.Text = ExtWindow.textBoxExternal.Text + Run("ldecodSP64.exe", cmdline.ToString());
+                    if(JMSPConfig.checkBoxTrace.Checked) ExtWindow.textBoxExternal.Text = ExtWindow.textBoxExternal.Text + Run("ldecodSPT64.exe", cmdline);
+                    else ExtWindow.textBoxExternal.Text = ExtWindow.textBoxExternal.Text + Run("ldecodSP64.exe", cmdline);
                 }
-                else if(JMSPConfig.checkBoxTrace.Checked) ExtWindow.textBoxExternal.Text = ExtWindow.textBoxExternal.Text + Run("ldecodSPT.exe", cmdline.ToString());
-                else ExtWindow.textBoxExternal.Text = ExtWindow.textBoxExternal.Text + Run("ldecodSP.exe", cmdline.ToString());
+                else if(JMSPConfig.checkBoxTrace.Checked) ExtWindow.textBoxExternal.Text = ExtWindow.textBoxExternal.Text + Run("ldecodSPT.exe", cmdline);
+                else ExtWindow.textBoxExternal.Text = ExtWindow.textBoxExternal.Text + Run("ldecodSP.exe", cmdline);
 
                 StreamWriter outfile = System.IO.File.CreateText(outFileName + ".log");
                 outfile.Write(ExtWindow.textBoxExternal.Text);
@@ -1767,7 +1765,6 @@ namespace GH13StreamParser {
                 process.StartInfo.UseShellExecute = false;
                 process.StartInfo.Arguments = args;
                 process.StartInfo.FileName = fileName;
-                process.StartInfo.UseShellExecute = false;
                 process.StartInfo.RedirectStandardInput = true;
                 process.StartInfo.RedirectStandardOutput = true;
                 process.StartInfo.RedirectStandardError = true;
