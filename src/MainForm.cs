@@ -1495,8 +1495,7 @@ namespace GH13StreamParser {
                     // A borderless player is the docked one, so it is moved to stay over the
                     // transport panel when the main window moves.
                     if(MediaPlayer.FormBorderStyle == FormBorderStyle.None) {
-                        Rectangle location = new Rectangle();
-                        location = panelTransport.RectangleToScreen(panelTransport.ClientRectangle);
+                        Rectangle location = panelTransport.RectangleToScreen(panelTransport.ClientRectangle);
                         MediaPlayer.Location = location.Location;
                     }
                 }
@@ -1509,8 +1508,7 @@ namespace GH13StreamParser {
                 buttonStreamPlayer.Text = "Close Stream Player";
                 MediaPlayer = new PlayerForm();
             
-                Rectangle location = new Rectangle();
-                location = panelTransport.RectangleToScreen(panelTransport.ClientRectangle);
+                Rectangle location = panelTransport.RectangleToScreen(panelTransport.ClientRectangle);
                 MediaPlayer.Location = location.Location;
                 MediaPlayer.Size = location.Size;
 
@@ -1544,8 +1542,7 @@ namespace GH13StreamParser {
                 MediaPlayer.FormBorderStyle = FormBorderStyle.None;
                 MediaPlayer.Owner = this;
 
-                Rectangle location = new Rectangle();
-                location = panelTransport.RectangleToScreen(panelTransport.ClientRectangle);
+                Rectangle location = panelTransport.RectangleToScreen(panelTransport.ClientRectangle);
                 MediaPlayer.Location = location.Location;
                 MediaPlayer.Size = location.Size;
                 // The player control's height is its width times 0.5625, a 16:9 frame. For
