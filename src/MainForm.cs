@@ -569,7 +569,7 @@ namespace GH13StreamParser {
                         // PCR clock is taken to run 4x (or 2x) fast. For example, 300 frames at 25
                         // fps is 12 s; a PCR span of 40 s is over 36 s, so TrickMode becomes 4.
                         if(NewFile) {
-                            ClipTime = ((double)VFrameCount / CodecFPS);
+                            ClipTime = VFrameCount / CodecFPS;
                             if((PCRTime) > (ClipTime * 3)) {
                                 // TSClockRate is multiplied in place here. A new file first
                                 // resets it to the profile's rate (configCamera with TrickMode 1),
@@ -598,7 +598,7 @@ namespace GH13StreamParser {
                             // 1536 is the bits in one 192-byte record. Dividing the clock rate by
                             // the tick gap gives records per second. For example, at 27 MHz with a
                             // gap of 1,000 ticks: 1536 * 27,000 = 41,472,000 bps.
-                            TSMaxSpeed = ((1536.0f * ((float)TSClockRate / (float)packetTimerDelta)));
+                            TSMaxSpeed = 1536.0f * ((float)TSClockRate / packetTimerDelta);
                             StreamInfo = "Stream: TS Max Speed = " + TSMaxSpeed.ToString("N0") + " bps";
                         }
                         else {
@@ -634,14 +634,14 @@ namespace GH13StreamParser {
                             // In time mode, each slice spans one PCR interval, so slice bytes
                             // divided by PCRInterval, times 8, gives bits per second. With trick
                             // mode the times are first divided back to real time.
-                            int Ave = (int)(((((double)FileEndPosition / PCRTime)) * 8));
-                            int Min = (int)(((((double)FrameMin / PCRInterval))*8));
-                            int Max = (int)(((((double)FrameMax / PCRInterval))*8));                          
+                            int Ave = (int)(FileEndPosition / PCRTime * 8);
+                            int Min = (int)(FrameMin / PCRInterval * 8);
+                            int Max = (int)(FrameMax / PCRInterval * 8);                          
                             double SmoothTime = ((double)numericUpDownSmoothing.Value * PCRInterval);
                             if(TrickMode > 1) {
-                                Ave = (int)(((((double)FileEndPosition / (PCRTime / TrickMode)))) * 8);
-                                Min = (int)(((((double)FrameMin / (PCRInterval / TrickMode)))) * 8);
-                                Max = (int)(((((double)FrameMax / (PCRInterval / TrickMode)))) * 8);
+                                Ave = (int)(FileEndPosition / (PCRTime / TrickMode) * 8);
+                                Min = (int)(FrameMin / (PCRInterval / TrickMode) * 8);
+                                Max = (int)(FrameMax / (PCRInterval / TrickMode) * 8);
                                 SmoothTime = ((double)numericUpDownSmoothing.Value * (PCRInterval / TrickMode));
                             }                       
                            
@@ -652,7 +652,7 @@ namespace GH13StreamParser {
                             // Frame-mode averages divide by ClipTime (frames divided by FPS), not
                             // by PCR time. This keeps them in real time even when the PCR clock
                             // runs fast.
-                            int Ave = (int)((((double)FileEndPosition / ClipTime)) * 8);
+                            int Ave = (int)(FileEndPosition / ClipTime * 8);
                             int videoRate = (int)((videoData / ClipTime) * 8);
                             int audioRate = (int)((audioData / ClipTime) * 8);
                             int otherRate = (int)((otherData / ClipTime) * 8);
@@ -1027,19 +1027,19 @@ namespace GH13StreamParser {
                         dataGridViewPackets.CurrentCell = dataGridViewPackets.Rows[packets].Cells["PacketOffset"];
                         dataGridViewPackets.CurrentCell.Value = StreamFile.Position - 192;
                         dataGridViewPackets.CurrentCell = dataGridViewPackets.Rows[packets].Cells["PacketError"];
-                        dataGridViewPackets.CurrentCell.Value = (int)((StreamBlock[5] & 0x80) >> 7);
+                        dataGridViewPackets.CurrentCell.Value = (StreamBlock[5] & 0x80) >> 7;
                         dataGridViewPackets.CurrentCell = dataGridViewPackets.Rows[packets].Cells["PacketStart"];
-                        dataGridViewPackets.CurrentCell.Value = (int)((StreamBlock[5] & 0x40) >> 6);
+                        dataGridViewPackets.CurrentCell.Value = (StreamBlock[5] & 0x40) >> 6;
                         dataGridViewPackets.CurrentCell = dataGridViewPackets.Rows[packets].Cells["PacketPriority"];
-                        dataGridViewPackets.CurrentCell.Value = (int)((StreamBlock[5] & 0x20) >> 5);
+                        dataGridViewPackets.CurrentCell.Value = (StreamBlock[5] & 0x20) >> 5;
                         dataGridViewPackets.CurrentCell = dataGridViewPackets.Rows[packets].Cells["PacketPID"];
-                        dataGridViewPackets.CurrentCell.Value = (int)((StreamBlock[5] & 0x1F) << 8) + StreamBlock[6];
+                        dataGridViewPackets.CurrentCell.Value = packetPID;
                         dataGridViewPackets.CurrentCell = dataGridViewPackets.Rows[packets].Cells["PacketScramble"];
-                        dataGridViewPackets.CurrentCell.Value = (int)((StreamBlock[7] & 0xC0) >> 6);
+                        dataGridViewPackets.CurrentCell.Value = (StreamBlock[7] & 0xC0) >> 6;
                         dataGridViewPackets.CurrentCell = dataGridViewPackets.Rows[packets].Cells["PacketAdaptation"];
-                        dataGridViewPackets.CurrentCell.Value = (int)((StreamBlock[7] & 0x30) >> 4);
+                        dataGridViewPackets.CurrentCell.Value = (StreamBlock[7] & 0x30) >> 4;
                         dataGridViewPackets.CurrentCell = dataGridViewPackets.Rows[packets].Cells["PacketCount"];
-                        dataGridViewPackets.CurrentCell.Value = (int)(StreamBlock[7] & 0x0F);
+                        dataGridViewPackets.CurrentCell.Value = StreamBlock[7] & 0x0F;
                         if(packetPID == PIDVideo) temp = "V";
                         else if(packetPID == PIDAudio) temp = "A";
                         else if(packetPID == PIDPAT) temp = "PAT";
