@@ -613,8 +613,8 @@ namespace GH13StreamParser {
                         StreamInfo = StreamInfo + "\r\n    Mode = " + CodecMode;
                         StreamInfo = StreamInfo + "\r\n    Average PCR Timing Interval = " + PCRInterval.ToString("N3") + " seconds";
                         if(TrickMode > 1) {
-                            double PCRIntervaltemp = PCRInterval / TrickMode;
-                            StreamInfo = StreamInfo + " (" + PCRIntervaltemp.ToString("N3") + " actual)";
+                            double actualPCRInterval = PCRInterval / TrickMode;
+                            StreamInfo = StreamInfo + " (" + actualPCRInterval.ToString("N3") + " actual)";
                             StreamInfo = StreamInfo + "\r\n        *PCR Trick Mode - PCR Timing Interval is reported as " + TrickMode.ToString() + "x actual value";
                         }
 
@@ -622,11 +622,11 @@ namespace GH13StreamParser {
                         if(Limit == 0) StreamInfo += " (Quick Test)";
                         StreamInfo = StreamInfo + "\r\n    PCR Duration = " + PCRHour.ToString() + ":" + PCRMinute.ToString("00") + ":" + PCRSeconds.ToString("00.00");
                         if(TrickMode > 1) {
-                            double PCRIntervaltemp = PCRTime / TrickMode;
-                            long PCRHourTemp = (long)(PCRIntervaltemp / 3600);
-                            long PCRMinuteTemp = (long)(PCRIntervaltemp / 60) - PCRHourTemp * 60;
-                            double PCRSecondsTemp = PCRIntervaltemp - (PCRHourTemp * 3600 + PCRMinuteTemp * 60);
-                            StreamInfo = StreamInfo + " (" + PCRHourTemp.ToString() + ":" + PCRMinuteTemp.ToString("00") + ":" + PCRSecondsTemp.ToString("00.00") + " actual)";
+                            double actualPCRTime = PCRTime / TrickMode;
+                            long actualPCRHour = (long)(actualPCRTime / 3600);
+                            long actualPCRMinute = (long)(actualPCRTime / 60) - actualPCRHour * 60;
+                            double actualPCRSeconds = actualPCRTime - (actualPCRHour * 3600 + actualPCRMinute * 60);
+                            StreamInfo = StreamInfo + " (" + actualPCRHour.ToString() + ":" + actualPCRMinute.ToString("00") + ":" + actualPCRSeconds.ToString("00.00") + " actual)";
                             StreamInfo = StreamInfo + "\r\n        *PCR Trick Mode - PCR Duration is reported as " + TrickMode.ToString() + "x actual value";
                         }
 
