@@ -863,7 +863,7 @@ namespace GH13StreamParser
             this.checkStreamFileToolStripMenuItem.Name = "checkStreamFileToolStripMenuItem";
             this.checkStreamFileToolStripMenuItem.Size = new System.Drawing.Size(328, 22);
             this.checkStreamFileToolStripMenuItem.Text = "Check Stream File";
-            this.checkStreamFileToolStripMenuItem.Click += new System.EventHandler(this.checkContinuityCountersToolStripMenuItem_Click);
+            this.checkStreamFileToolStripMenuItem.Click += new System.EventHandler(this.checkStreamFileToolStripMenuItem_Click);
             // 
             // extractVideoElementaryStreamToolStripMenuItem
             // 

@@ -1291,7 +1291,7 @@ namespace GH13StreamParser {
             else this.Enabled = true;
         }
 
-        private void checkContinuityCountersToolStripMenuItem_Click(object sender, System.EventArgs e) { if(FramesLoaded) checkFile(); }
+        private void checkStreamFileToolStripMenuItem_Click(object sender, System.EventArgs e) { if(FramesLoaded) checkFile(); }
 
         #region Check File
 
