@@ -6,8 +6,8 @@ using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
 
 namespace GH13StreamParser.Tests {
-    /// <summary>One test for each job of the main window, driven as a user drives it.</summary>
-    public class JobTests {
+    /// <summary>The main window's menu items and controls, driven as a user drives them.</summary>
+    public class MainFormTests {
         /// <summary>StreamParser.cfg lines: autodetect, GH1, GH2, SD/TM, Unknown, slow, 50i as 25p, frames, trace, force 32, quick test.</summary>
         public static string Config(bool autodetect, bool gh2, bool slow = false, int frames = 100, bool trace = false, int quickTest = 10) {
             return string.Join("\n", autodetect, false, gh2, false, !gh2, slow, false, frames, trace, false, quickTest);

@@ -6,8 +6,8 @@ using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
 
 namespace GH13StreamParser.Tests {
-    /// <summary>The rules the jobs rest on: typing, the PMT, PCR times, trick mode, checks, payloads, slices.</summary>
-    public class RuleTests {
+    /// <summary>The stream rules the main window rests on: frame typing, the PMT, PCR times, trick mode, checks, payloads, slices.</summary>
+    public class StreamRuleTests {
         [Fact]
         public void AutodetectPicksTheProfileFromTheFirstVideoFrame() {
             using(Session s = new Session()) {
@@ -96,7 +96,7 @@ namespace GH13StreamParser.Tests {
 
         [Fact]
         public void TrickModeFileLeavesTheNextFilesTsSpeedAlone() {
-            using(Session s = new Session(JobTests.Config(false, true))) {
+            using(Session s = new Session(MainFormTests.Config(false, true))) {
                 StreamBuilder trick = StreamBuilder.Frames(24);
                 trick.Trick = 4;
                 s.Open(trick.Build().Write(s.PathOf("trick.MTS")));
